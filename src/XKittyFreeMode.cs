@@ -595,7 +595,7 @@ public class XKittyFreeMode : MonoBehaviour
 		PlayerPrefs.SetString("XOptionsMusic", XOptionsMusic);
 		PlayerPrefs.SetString("XOptionsSound", XOptionsSound);
 		PlayerPrefs.SetString("XOptionsGraphics", XOptionsGraphics);
-		PlayerPrefs.SetString("XOptionsEnglish", XOptionsLanguage);
+		PlayerPrefs.SetString("XOptionsLanguage", XOptionsLanguage);
 		
 		// Starting balance after a reset: 30 coins and 0 stars, the same as the first-run seed in
 		// Start.
@@ -1269,7 +1269,7 @@ public class XKittyFreeMode : MonoBehaviour
 			PlayerPrefs.SetString("XOptionsMusic", XOptionsMusic);
 			PlayerPrefs.SetString("XOptionsSound", XOptionsSound);
 			PlayerPrefs.SetString("XOptionsGraphics", XOptionsGraphics);
-			PlayerPrefs.SetString("XOptionsEnglish", XOptionsLanguage);
+			PlayerPrefs.SetString("XOptionsLanguage", XOptionsLanguage);
 			
 			Debug.Log("First run date/time set...");
 			
