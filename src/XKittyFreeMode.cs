@@ -373,6 +373,7 @@ public class XKittyFreeMode : MonoBehaviour
 		XBuyToysCanvas.SetActive(false);
 		XBuyFoodCanvas.SetActive(false);
 		XBuyOtherCanvas.SetActive(false);
+		XBuyDrinksCanvas.SetActive(false);
 		XGetMoreCoinsYesButton.SetActive(true);
 		XGetMoreCoinsGetRewardButton.SetActive(false);
 		XGetMoreCoinsGetRetryButton.SetActive(false);
