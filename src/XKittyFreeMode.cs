@@ -415,7 +415,13 @@ public class XKittyFreeMode : MonoBehaviour
 		XGetMoreCoinsText.GetComponent<Text>().text = XTR2RewardInstructionsText;
 	}
 	public void XGetMoreCoinsGetReward(){
-
+		if(RewardedVideo.Show()){
+			XKittyCoins = XKittyCoins + 10;
+			XUpdateStats();
+			XRewardOk();
+		}else{
+			XRewardFailed();
+		}
 	}
 	/// <summary>
 	/// Closes the dialog. It goes back to the store or to the pause menu depending on where it was
