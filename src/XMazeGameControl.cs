@@ -86,6 +86,7 @@ public class XMazeGameControl : MonoBehaviour {
 						XHappyness = 100;
 				}
 				PlayerPrefs.SetFloat ("XHappyness",XHappyness);
+				XLose ();
 
 
 	
