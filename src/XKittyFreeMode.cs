@@ -482,7 +482,7 @@ public class XKittyFreeMode : MonoBehaviour
 		string temp = String.Empty;
 		for(int i = 0 ; i < str.Length ; i++)
 		{
-			if(str[i] == ' ')
+			if(char.IsWhiteSpace(str[i]))
 			{
 				switch(state)
 				{
@@ -1137,7 +1137,7 @@ public class XKittyFreeMode : MonoBehaviour
 		string temp = String.Empty;
 		for(int i = 0 ; i < str.Length ; i++)
 		{
-			if(str[i] == ' ')
+			if(char.IsWhiteSpace(str[i]))
 			{
 				switch(state)
 				{
@@ -2675,7 +2675,7 @@ public class XKittyFreeMode : MonoBehaviour
 		string temp = String.Empty;
 		for(int i = 0 ; i < str.Length ; i++)
 		{
-			if(str[i] == ' ')
+			if(char.IsWhiteSpace(str[i]))
 			{
 				switch(state)
 				{

@@ -167,4 +167,16 @@ public class HouseTests : SceneTest
 		Assert.Equal(0, PlayerPrefs.GetInt("XINVIceCream"));
 		Assert.Equal(System.DateTime.UtcNow.Year, PlayerPrefs.GetInt("XLastYear"));
 	}
+
+	[Fact]
+	public void A12HourClockSavesTheHourOnItsDialAndTheMinute()
+	{
+		CultureInfo.CurrentCulture = new CultureInfo("en-US");
+		System.DateTime before = System.DateTime.UtcNow;
+		OpenHouse();
+		Run("XQuitToMainMenu");
+		System.DateTime after = System.DateTime.UtcNow;
+		Assert.Contains(PlayerPrefs.GetInt("XLastHour"), new[] { int.Parse(before.ToString("%h")), int.Parse(after.ToString("%h")) });
+		Assert.Contains(PlayerPrefs.GetInt("XLastMinute"), new[] { before.Minute, after.Minute });
+	}
 }

@@ -18,6 +18,7 @@ public abstract class SceneTest
 		Time.timeScale = 1;
 		RewardedVideo.Unavailable = false;
 		CultureInfo.CurrentUICulture = CultureInfo.InvariantCulture;
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 	}
 
 	// A first launch from the main menu, then the house with these values saved over the starting ones.
