@@ -919,7 +919,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XTRFoodTitleText.GetComponent<Text>().text = "冰淇淋";
 			XTRFoodInvText.GetComponent<Text>().text = "有 :     7";
 			XTRFoodCostText.GetComponent<Text>().text = "价钱 :  7";
-			XTRStoreFoodHungerBarText.GetComponent<Text>().text = "口 渴";
+			XTRStoreFoodHungerBarText.GetComponent<Text>().text = "饥 饿";
 			
 			XTRFoodBuyText.GetComponent<Text>().text = "购 买";
 			XTRFoodEatText.GetComponent<Text>().text = "吃";
@@ -929,7 +929,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XTRDrinksTitleText.GetComponent<Text>().text = "水";
 			XTRDrinksInvText.GetComponent<Text>().text = "有 :     7";
 			XTRDrinksCostText.GetComponent<Text>().text = "价钱 :  7";
-			XTRDrinksThirstBarText.GetComponent<Text>().text = "饥 饿";
+			XTRDrinksThirstBarText.GetComponent<Text>().text = "口 渴";
 			
 			XTRDrinksBuyText.GetComponent<Text>().text = "购 买";
 			XTRDrinksEatText.GetComponent<Text>().text = "喝";
@@ -1052,6 +1052,7 @@ public class XKittyFreeMode : MonoBehaviour
 	/// XSelectedGame is kept within 1..2 by the arrow buttons; any other value loads nothing.
 	/// </summary>
 	public void XPlayGame(){
+		XSavePlayerPrefs();
 		XGamesCanvas.SetActive(false);
 		XLoading.SetActive(true);
 		XComingFromScene = Application.loadedLevelName; 
@@ -1540,6 +1541,7 @@ public class XKittyFreeMode : MonoBehaviour
 	public void XStoreExitButton(){
 		XPauseMenuMainCanvas.SetActive(true);
 		XStoreCanvas.SetActive(false);
+		XStoreBackground.SetActive(false);
 	}
 
 	public void XBuyFoodButton(){
@@ -1839,6 +1841,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateFoodStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		case 2:
 			XINVWaffle = XINVWaffle - 1;
@@ -1849,6 +1852,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateFoodStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		case 3:
 			XINVIceCream2 = XINVIceCream2 - 1;
@@ -1859,6 +1863,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateFoodStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		case 4:
 			XINVSushi = XINVSushi - 1;
@@ -1869,6 +1874,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateFoodStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		case 5:
 			XINVDonut = XINVDonut - 1;
@@ -1879,6 +1885,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateFoodStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		case 6:
 			XINVPizza = XINVPizza - 1;
@@ -1889,6 +1896,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateFoodStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		case 7:
 			XINVFish = XINVFish - 1;
@@ -1899,6 +1907,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateFoodStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		case 8:
 			XINVCake = XINVCake - 1;
@@ -1909,6 +1918,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateFoodStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		}
 	}
@@ -1927,6 +1937,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateDrinksStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		case 2:
 			XINVMilk = XINVMilk - 1;
@@ -1937,6 +1948,7 @@ public class XKittyFreeMode : MonoBehaviour
 			XUpdateStats();
 			XUpdateDrinksStore();
 			XSavePlayerPrefs();
+			XSaveSecondaryOptions();
 			break;
 		}
 	}
@@ -2343,7 +2355,7 @@ public class XKittyFreeMode : MonoBehaviour
 	/// <summary>
 	/// The toy page has no count line (it shows a blank). If the toy is owned, buying is disabled
 	/// and the use button is shown. If the toy is in use, the use button is swapped for the hide
-	/// button. If it is not owned, buying is enabled and use is hidden.
+	/// button. If it is not owned, buying is enabled and use and hide are hidden.
 	/// </summary>
 	public void XUpdateToysStore(){
 		
@@ -2402,6 +2414,7 @@ public class XKittyFreeMode : MonoBehaviour
 			}if(XINVBall < 1){
 				XToyBuyItButton.GetComponent<Button>().interactable = true;	
 				XUseToyButton.SetActive(false);
+				XStopUsingToyButton.SetActive(false);
 			}
 			break;
 		case 2:
@@ -2448,6 +2461,7 @@ public class XKittyFreeMode : MonoBehaviour
 			}if(XINVPartyHat < 1){
 				XToyBuyItButton.GetComponent<Button>().interactable = true;	
 				XUseToyButton.SetActive(false);
+				XStopUsingToyButton.SetActive(false);
 			}
 			break;
 		}
@@ -2762,6 +2776,7 @@ public class XKittyFreeMode : MonoBehaviour
 	/// </summary>
 	public void XGoInside()
 	{
+		XSavePlayerPrefs();
 		XPlayModeElements.SetActive(false);
 		XLoading.SetActive(true);
 
@@ -2770,6 +2785,7 @@ public class XKittyFreeMode : MonoBehaviour
 	
 	public void XGoOutside()
 	{
+		XSavePlayerPrefs();
 		XPlayModeElements.SetActive(false);
 		XLoading.SetActive(true);
 		Application.LoadLevel ("XKittyFreeMode");

@@ -140,9 +140,10 @@ public class HouseTests : SceneTest
 		Assert.False(Shown("XGamesLeftButton"));
 		Run("XGamesBackButton");
 		Assert.False(Shown("XGamesCanvas"));
-		Run("XGamesButton", "XGamesRight", "XPlayGame");
+		Run("wait 61", "XGamesButton", "XGamesRight", "XPlayGame");
 		Assert.Equal("XMaze2", Application.loadedLevelName);
 		Assert.Equal("XKittyFreeMode", PlayerPrefs.GetString("XComingFromScene"));
+		Assert.Equal(98, PlayerPrefs.GetFloat("XHungry"));
 	}
 
 	[Fact]
@@ -150,11 +151,13 @@ public class HouseTests : SceneTest
 	{
 		CultureInfo.CurrentUICulture = new CultureInfo("es-ES");
 		OpenHouse();
-		Run("XGoInside");
+		Run("wait 61", "XGoInside");
 		Assert.Equal("XInside", Application.loadedLevelName);
 		Assert.Equal("SALIR DE LA CASA", Text("XTRGoOutsideButtonText"));
-		Run("XGoOutside");
+		Assert.Equal(98, PlayerPrefs.GetFloat("XHungry"));
+		Run("wait 61", "XGoOutside");
 		Assert.Equal("XKittyFreeMode", Application.loadedLevelName);
+		Assert.Equal(96, PlayerPrefs.GetFloat("XHungry"));
 	}
 
 	[Fact]

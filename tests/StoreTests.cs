@@ -101,6 +101,9 @@ public class StoreTests : SceneTest
 		Run(use);
 		Assert.Equal(after, PlayerPrefs.GetFloat(need));
 		Assert.False(host[button].GetComponent<Button>().interactable);
+		host.Open("XKittyFreeMode");
+		OpenPage(page, right, rights);
+		Assert.False(host[button].GetComponent<Button>().interactable);
 	}
 
 	[Fact]
