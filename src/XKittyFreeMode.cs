@@ -504,44 +504,44 @@ public class XKittyFreeMode : MonoBehaviour
 		}
 		
 		string[] dates = Regex.Split(computerDate, @"\D+");
-		int cx = 0;
+		int dateField = 0;
 		foreach (string value in dates) {
-			int val;
+			int number;
 			if (!String.IsNullOrEmpty(value)) {
-				if (int.TryParse(value, out val)) {
-					switch(cx){
+				if (int.TryParse(value, out number)) {
+					switch(dateField){
 					case 0:
-						XLastMonth = int.Parse(value);
+						XLastMonth = number;
 						break;
 					case 1:
-						XLastDay = int.Parse(value);
+						XLastDay = number;
 						break;
 					case 2:
-						XLastYear = int.Parse(value);
+						XLastYear = number;
 						break;
 					}
-					cx = cx + 1;
+					dateField = dateField + 1;
 				}
 			}
 		}
 		string[] times = Regex.Split(computerTime, @"\D+");
-		int cxd = 0;
-		foreach (string valuey in times) {
-			int vals;
-			if (!String.IsNullOrEmpty(valuey)) {
-				if (int.TryParse(valuey, out vals)) {
-					switch(cxd){
+		int timeField = 0;
+		foreach (string value in times) {
+			int number;
+			if (!String.IsNullOrEmpty(value)) {
+				if (int.TryParse(value, out number)) {
+					switch(timeField){
 					case 0:
-						XLastHour = int.Parse(valuey);
+						XLastHour = number;
 						break;
 					case 1:
-						XLastMinute = int.Parse(valuey);
+						XLastMinute = number;
 						break;
 					case 2:
-						XLastSecond = int.Parse(valuey);
+						XLastSecond = number;
 						break;
 					}
-					cxd = cxd + 1;
+					timeField = timeField + 1;
 				}
 			}
 		}
@@ -1169,46 +1169,46 @@ public class XKittyFreeMode : MonoBehaviour
 		// Empty pieces, such as one from a leading separator, are skipped and do not advance the
 		// position.
 		string[] dates = Regex.Split(computerDate, @"\D+");
-		int cx = 0;
+		int dateField = 0;
 		foreach (string value in dates) {
-			int val;
+			int number;
 			if (!String.IsNullOrEmpty(value)) {
-				if (int.TryParse(value, out val)) {
-					switch(cx){
+				if (int.TryParse(value, out number)) {
+					switch(dateField){
 					case 0:
-						XLastMonth = int.Parse(value);
+						XLastMonth = number;
 						break;
 					case 1:
-						XLastDay = int.Parse(value);
+						XLastDay = number;
 						break;
 					case 2:
-						XLastYear = int.Parse(value);
+						XLastYear = number;
 						break;
 					}
-					cx = cx + 1;
+					dateField = dateField + 1;
 				}
 			}
 		}
 		// The time splits the same way: hour, minute, then second. The AM/PM marker is not part of
 		// the string here, so the hour stays 1..12 in 12-hour cultures.
 		string[] times = Regex.Split(computerTime, @"\D+");
-		int cxd = 0;
-		foreach (string valuey in times) {
-			int vals;
-			if (!String.IsNullOrEmpty(valuey)) {
-				if (int.TryParse(valuey, out vals)) {
-					switch(cxd){
+		int timeField = 0;
+		foreach (string value in times) {
+			int number;
+			if (!String.IsNullOrEmpty(value)) {
+				if (int.TryParse(value, out number)) {
+					switch(timeField){
 					case 0:
-						XLastHour = int.Parse(valuey);
+						XLastHour = number;
 						break;
 					case 1:
-						XLastMinute = int.Parse(valuey);
+						XLastMinute = number;
 						break;
 					case 2:
-						XLastSecond = int.Parse(valuey);
+						XLastSecond = number;
 						break;
 					}
-					cxd = cxd + 1;
+					timeField = timeField + 1;
 				}
 			}
 		}
@@ -2711,44 +2711,44 @@ public class XKittyFreeMode : MonoBehaviour
 		}
 		
 		string[] dates = Regex.Split(computerDate, @"\D+");
-		int cx = 0;
+		int dateField = 0;
 		foreach (string value in dates) {
-			int val;
+			int number;
 			if (!String.IsNullOrEmpty(value)) {
-				if (int.TryParse(value, out val)) {
-					switch(cx){
+				if (int.TryParse(value, out number)) {
+					switch(dateField){
 					case 0:
-						XLastMonth = int.Parse(value);
+						XLastMonth = number;
 						break;
 					case 1:
-						XLastDay = int.Parse(value);
+						XLastDay = number;
 						break;
 					case 2:
-						XLastYear = int.Parse(value);
+						XLastYear = number;
 						break;
 					}
-					cx = cx + 1;
+					dateField = dateField + 1;
 				}
 			}
 		}
 		string[] times = Regex.Split(computerTime, @"\D+");
-		int cxd = 0;
-		foreach (string valuey in times) {
-			int vals;
-			if (!String.IsNullOrEmpty(valuey)) {
-				if (int.TryParse(valuey, out vals)) {
-					switch(cxd){
+		int timeField = 0;
+		foreach (string value in times) {
+			int number;
+			if (!String.IsNullOrEmpty(value)) {
+				if (int.TryParse(value, out number)) {
+					switch(timeField){
 					case 0:
-						XLastHour = int.Parse(valuey);
+						XLastHour = number;
 						break;
 					case 1:
-						XLastMinute = int.Parse(valuey);
+						XLastMinute = number;
 						break;
 					case 2:
-						XLastSecond = int.Parse(valuey);
+						XLastSecond = number;
 						break;
 					}
-					cxd = cxd + 1;
+					timeField = timeField + 1;
 				}
 			}
 		}
